@@ -1,0 +1,6 @@
+using ClipExtension.Common;
+using Velnelia;
+
+namespace ClipExtension.Plugins
+{
+}

@@ -1,0 +1,24 @@
+using ClipExtension.Common;
+
+namespace ClipExtension.Plugins.Text
+{
+	public abstract class TextEditCommand : Command<EditCommandArgs>
+	{
+		protected abstract string Edit(string text);
+
+		/// <summary>
+		/// Rewrites in place the first TextData of each target; targets holding no TextData are
+		/// skipped.
+		/// </summary>
+		public override void Execute(EditCommandArgs args)
+		{
+			var list = TextHelper.Extract(args.Targets);
+			foreach (var data in list)
+			{
+				// The edited string replaces the stored text directly, so Edit's return value
+				// becomes the stored value.
+				data.Text = Edit(data.Text);
+			}
+		}
+	}
+}

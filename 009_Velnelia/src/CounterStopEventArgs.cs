@@ -1,0 +1,12 @@
+using System;
+
+namespace Velnelia
+{
+    /// <summary>
+    /// Counter.
+    /// </summary>
+    public class CounterStopEventArgs
+        : EventArgs
+    {
+    }
+}
