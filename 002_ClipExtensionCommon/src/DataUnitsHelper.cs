@@ -16,7 +16,7 @@ namespace ClipExtension.Common
         /// <summary>
         /// The originals are stamped before cloning, so the clones carry the new time as well.
         /// </summary>
-        public static List<DataUnit> UpdateLastUsedTimeAndClone( IEnumerable<DataUnit> dataUnits )
+        public static List<DataUnit> UpdateLastUsedTimeAndClone( this IEnumerable<DataUnit> dataUnits )
         {
             UpdateLastUsedTime( dataUnits );
             // dataUnits is enumerated twice; a lazy sequence must give the same units both times.
