@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ClipExtension.Common;
-using ClipExtension.Common.History;
 using ClipExtension.Main;
 using ClipExtension.Options;
 using ClipExtension.Plugins;

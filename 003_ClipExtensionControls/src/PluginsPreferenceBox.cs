@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Velnelia.Drawing;
 using Velnelia.Windows.Forms;
 
 namespace ClipExtension.Controls

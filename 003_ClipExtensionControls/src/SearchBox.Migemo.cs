@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Velnelia.Drawing;
 using Velnelia.Windows.Forms;
 using KaoriYa.Migemo;
 
