@@ -230,7 +230,7 @@ namespace ClipExtension
 			UpdateToOptions();
 			AllOptionsSerializer ser = new AllOptionsSerializer()
 			{
-				ReWriteMode = ReWriteMode.Replace,
+				ReWriteMode = ReWriteMode.All,
 				ForceSerialization = true
 			};
 			ser.Serialize(AllOptions, OptionsFileName);

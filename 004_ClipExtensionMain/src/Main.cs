@@ -262,7 +262,7 @@ namespace ClipExtension.Main
             Serializer = serializer;
             Deserializer = deserializer;
             // Every save rewrites the file and serializes even when the data looks unchanged.
-            ReWriteMode = Velnelia.IO.ReWriteMode.Always;
+            ReWriteMode = Velnelia.IO.ReWriteMode.All;
             ForceSerialization = true;
         }
 

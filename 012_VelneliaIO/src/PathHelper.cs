@@ -66,7 +66,7 @@ namespace Velnelia.IO {
         /// 自動でDriveに対応したCombine
         /// </summary>
         public static string Combine(
-            string path1,
+            this string path1,
             string path2)
         {
             // Path.Combine("C:", "x") gives the drive-relative "C:x", so a separator is added
