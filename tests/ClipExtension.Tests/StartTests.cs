@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClipExtension.Main;
 using Xunit;
@@ -9,11 +8,6 @@ namespace ClipExtension.Tests
 {
     public class StartTests
     {
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         [Fact]
         public void StartMakesTheFoldersAndTagsAndLoadsThePlugins()
         {
@@ -24,15 +18,15 @@ namespace ClipExtension.Tests
                 Assert.Equal(new[] { "AA", "Business", "Mail", "Net", "Path", "URL" },
                     File.ReadAllLines(Path.Combine(root, "Data", "Tags.txt")));
                 Assert.True(Directory.Exists(Path.Combine(root, @"Data\History")));
-                var manipulator = Field<ClipboardManipulator>(form, "ClipboardManipulator");
+                var manipulator = Running.Field<ClipboardManipulator>(form, "ClipboardManipulator");
                 Assert.Equal(new[] { "CommonCommands", "CopiedItemBlocker", "DuplicateItemBuster" },
                     manipulator.Processors.Items.Select(item => item.Metadata.Name).OrderBy(name => name));
                 Assert.Equal("TextFormatSupporter", manipulator.FormatSupporterUnit.PluginContainer.Items.Single().Metadata.Name);
-                Assert.Equal(11, Field<ContextMenuStrip>(form, "ContextMenuStrip1").Items.Count);
+                Assert.Equal(11, Running.Field<ContextMenuStrip>(form, "ContextMenuStrip1").Items.Count);
             }
             finally
             {
-                typeof(MainForm).GetMethod("TearDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Running.Call(form, "TearDown");
             }
         }
     }
