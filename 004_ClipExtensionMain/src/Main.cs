@@ -611,6 +611,9 @@ namespace ClipExtension.Main
         private void Paste()
         {
             // 这里休息50毫秒无法保证目标窗口完成验证屏幕复制下来的剪贴板内容。所以应该让开发者通过高级设置BeforePasteDelay属性设置延迟时间
+            // The window just hidden must reach the window system before the delay, so that the
+            // window focused before it gets the focus back and receives the paste keys.
+            Application.DoEvents();
             Thread.Sleep(BeforePasteDelay);
 
             PasterUnit.Paste();
