@@ -26,7 +26,7 @@ namespace Yaowi.Common.Serialization
         {
             using (var stream = File.OpenRead(fileName))
             {
-                return new NetDataContractSerializer { Binder = new RegisteredAssemblyBinder(Assemblies) }.ReadObject(stream);
+                return new NetDataContractSerializer { Binder = new RegisteredAssemblyBinder(Assemblies), SurrogateSelector = new FlagsEnumSurrogate() }.ReadObject(stream);
             }
         }
 

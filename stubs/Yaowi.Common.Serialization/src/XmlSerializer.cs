@@ -24,7 +24,7 @@ namespace Yaowi.Common.Serialization
         {
             using (var stream = File.Create(fileName))
             {
-                new NetDataContractSerializer().WriteObject(stream, graph);
+                new NetDataContractSerializer { SurrogateSelector = new FlagsEnumSurrogate() }.WriteObject(stream, graph);
             }
         }
     }
