@@ -8,14 +8,15 @@ namespace Velnelia.Windows.Forms
     /// </summary>
     public class CombinationKeysBox : UserControl
     {
-        readonly KeysBox KeysBox = new KeysBox { Location = new Point(0, 0), TabIndex = 0 };
+        readonly KeysBox KeysBox = new KeysBox { Dock = DockStyle.Left, TabIndex = 0 };
 
-        readonly CheckBox WindowsCheckBox = new CheckBox { AutoSize = true, Location = new Point(306, 7), Text = "Windows", TabIndex = 1 };
+        readonly CheckBox WindowsCheckBox = new CheckBox { Dock = DockStyle.Fill, Text = "Windows", TabIndex = 1 };
 
         public CombinationKeysBox()
         {
-            Controls.Add(KeysBox);
+            // Docked beside the key box, so the check box stays clear of it when the font widens it.
             Controls.Add(WindowsCheckBox);
+            Controls.Add(KeysBox);
             Size = new Size(379, 29);
         }
 
