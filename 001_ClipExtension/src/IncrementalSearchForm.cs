@@ -216,9 +216,6 @@ namespace ClipExtension
 		private void HideAndMore()
 		{
 			this.Hide();
-			// Under Mono the window leaves the screen only when its messages are handled, and the paste
-			// that follows must reach the window behind it.
-			Application.DoEvents();
 			UpdateToOptitons();
 		}
 
