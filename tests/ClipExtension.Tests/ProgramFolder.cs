@@ -26,6 +26,8 @@ namespace ClipExtension.Tests
             {
                 File.Copy(dll, Path.Combine(plugins, Path.GetFileName(dll)), true);
             }
+            // The program captures what the clipboard holds when it starts; an earlier test's text stays out.
+            Clipboard.Clear();
             return root;
         }
     }
