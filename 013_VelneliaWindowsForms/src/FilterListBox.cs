@@ -736,7 +736,15 @@ namespace Velnelia.Windows.Forms
 
         public bool FocusToTextBox()
         {
-            return this.FilterTextBox.Focus();
+            bool result = this.FilterTextBox.Focus();
+            // Under Mono, Focus leaves the form's ActiveControl on an outer control, which the form
+            // selects again when the window manager activates it; the box must stay the active one.
+            Form form = FindForm();
+            if (form != null)
+            {
+                form.ActiveControl = this.FilterTextBox;
+            }
+            return result;
         }
 
         public bool FocusToListBox()
