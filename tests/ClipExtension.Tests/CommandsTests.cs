@@ -17,17 +17,8 @@ namespace ClipExtension.Tests
     /// </summary>
     public class CommandsTests
     {
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, Private).GetValue(target);
-        }
 
-        static void Call(object target, string name, params object[] args)
-        {
-            target.GetType().GetMethod(name, Private).Invoke(target, args);
-        }
 
         /// <summary>
         /// Answers the confirmation box with the given button once it shows (Mono's MessageBoxForm);
@@ -42,8 +33,8 @@ namespace ClipExtension.Tests
                 {
                     if (form is SelectForm select)
                     {
-                        listed?.Invoke(Field<FilterListBox>(select, "FilterListBox").GetMatchedItems<object>().Select(item => item.ToString()).ToArray());
-                        Call(select, "OKButton_Click", null, EventArgs.Empty);
+                        listed?.Invoke(Running.Field<FilterListBox>(select, "FilterListBox").GetMatchedItems<object>().Select(item => item.ToString()).ToArray());
+                        Running.Call(select, "OKButton_Click", null, EventArgs.Empty);
                     }
                     else if (form.GetType().Name == "MessageBoxForm")
                     {
@@ -58,7 +49,7 @@ namespace ClipExtension.Tests
 
         static ClipboardManipulator WithHistoryAndFavourite(MainForm main)
         {
-            var manipulator = Field<ClipboardManipulator>(main, "ClipboardManipulator");
+            var manipulator = Running.Field<ClipboardManipulator>(main, "ClipboardManipulator");
             manipulator.Enabled = false;
             foreach (var text in new[] { "one", "two" })
             {
@@ -80,12 +71,12 @@ namespace ClipExtension.Tests
                 string[] listed = null;
                 using (Answer("Cancel"))
                 {
-                    Call(main, "GeneralCommandsToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Running.Call(main, "GeneralCommandsToolStripMenuItem_Click", null, EventArgs.Empty);
                 }
                 Assert.Equal(2, manipulator.Repository.History.Count);
                 using (Answer("OK", items => listed = items))
                 {
-                    Call(main, "GeneralCommandsToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Running.Call(main, "GeneralCommandsToolStripMenuItem_Click", null, EventArgs.Empty);
                 }
                 Assert.Equal(new[] { "履歴のクリア" }, listed);
                 Assert.Empty(manipulator.Repository.History);
@@ -93,7 +84,7 @@ namespace ClipExtension.Tests
             }
             finally
             {
-                Call(main, "TearDown");
+                Running.Call(main, "TearDown");
             }
         }
 
@@ -105,10 +96,10 @@ namespace ClipExtension.Tests
             try
             {
                 var manipulator = WithHistoryAndFavourite(main);
-                var options = Field<AllOptions>(main, "AllOptions");
+                var options = Running.Field<AllOptions>(main, "AllOptions");
                 options.CommonOptions.GeneralCommandKeys["履歴のクリア"] = new CombinationKeys { KeyCode = Keys.H, Modifiers = Modifiers.Ctrl | Modifiers.Shift };
                 // As after OK in the Options window.
-                Call(main, "UpdateFromOptions");
+                Running.Call(main, "UpdateFromOptions");
                 using (Answer("OK"))
                 {
                     InputKeys.Input(Keys.Control | Keys.Shift | Keys.H);
@@ -124,7 +115,7 @@ namespace ClipExtension.Tests
             }
             finally
             {
-                Call(main, "TearDown");
+                Running.Call(main, "TearDown");
             }
         }
     }

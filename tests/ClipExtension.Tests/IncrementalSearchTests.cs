@@ -15,17 +15,8 @@ namespace ClipExtension.Tests
     /// </summary>
     public class IncrementalSearchTests
     {
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, Private).GetValue(target);
-        }
 
-        static void Call(object target, string name, params object[] args)
-        {
-            target.GetType().GetMethod(name, Private).Invoke(target, args);
-        }
 
         static Form OpenForm(string typeName)
         {
@@ -58,7 +49,7 @@ namespace ClipExtension.Tests
             timer.Start();
             try
             {
-                Call(main, "IncrementalSearchToolStripMenuItem_Click", null, EventArgs.Empty);
+                Running.Call(main, "IncrementalSearchToolStripMenuItem_Click", null, EventArgs.Empty);
             }
             finally
             {
@@ -69,7 +60,7 @@ namespace ClipExtension.Tests
 
         static FilterListBox List(IncrementalSearchForm form)
         {
-            return Field<DataUnitsViewer>(form, "DataUnitsViewer").ContentsFilterListBox;
+            return Running.Field<DataUnitsViewer>(form, "DataUnitsViewer").ContentsFilterListBox;
         }
 
         static string[] Shown(IncrementalSearchForm form)
@@ -79,12 +70,12 @@ namespace ClipExtension.Tests
 
         static void Press(IncrementalSearchForm form, Keys keys)
         {
-            Call(form, "ComboBoxOrListBoxKeyDown", null, new KeyEventArgs(keys));
+            Running.Call(form, "ComboBoxOrListBoxKeyDown", null, new KeyEventArgs(keys));
         }
 
         static ClipboardManipulator Captured(MainForm main, params string[] texts)
         {
-            var manipulator = Field<ClipboardManipulator>(main, "ClipboardManipulator");
+            var manipulator = Running.Field<ClipboardManipulator>(main, "ClipboardManipulator");
             manipulator.Enabled = false;
             var time = DateTime.Now.AddMinutes(-10);
             foreach (var text in texts)
@@ -125,7 +116,7 @@ namespace ClipExtension.Tests
             }
             finally
             {
-                Call(main, "TearDown");
+                Running.Call(main, "TearDown");
             }
         }
 
@@ -154,7 +145,7 @@ namespace ClipExtension.Tests
                         if (select == null) return;
                         timer.Stop();
                         commandsTitle = select.Text;
-                        commandCount = Field<FilterListBox>(select, "FilterListBox").GetMatchedItemCount();
+                        commandCount = Running.Field<FilterListBox>(select, "FilterListBox").GetMatchedItemCount();
                         select.Close();
                     };
                     timer.Start();
@@ -169,7 +160,7 @@ namespace ClipExtension.Tests
             }
             finally
             {
-                Call(main, "TearDown");
+                Running.Call(main, "TearDown");
             }
         }
 
@@ -184,15 +175,15 @@ namespace ClipExtension.Tests
                 Search(main, form =>
                 {
                     normal = form.Text;
-                    Call(form, "RegexToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Running.Call(form, "RegexToolStripMenuItem_Click", null, EventArgs.Empty);
                     regex = form.Text;
-                    Call(form, "FirstMatchingToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Call(form, "CaseSensitiveToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Running.Call(form, "FirstMatchingToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Running.Call(form, "CaseSensitiveToolStripMenuItem_Click", null, EventArgs.Empty);
                     all = form.Text;
                     // Back to the defaults, which the next window would otherwise open with.
-                    Call(form, "NormalToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Call(form, "FirstMatchingToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Call(form, "CaseSensitiveToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Running.Call(form, "NormalToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Running.Call(form, "FirstMatchingToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Running.Call(form, "CaseSensitiveToolStripMenuItem_Click", null, EventArgs.Empty);
                 });
                 Assert.Equal("通常", normal);
                 Assert.Equal("正規表現", regex);
@@ -200,7 +191,7 @@ namespace ClipExtension.Tests
             }
             finally
             {
-                Call(main, "TearDown");
+                Running.Call(main, "TearDown");
             }
         }
     }

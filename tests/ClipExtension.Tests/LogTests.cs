@@ -32,14 +32,14 @@ namespace ClipExtension.Tests
             var main = new MainForm();
             try
             {
-                var manipulator = RepositoryEditTests.Get<ClipboardManipulator>(main, "ClipboardManipulator");
+                var manipulator = Running.Field<ClipboardManipulator>(main, "ClipboardManipulator");
                 manipulator.Processors.Items.Add(new Lazy<IProcessor, IPluginMetadata>(() => new FailingProcessor(),
                     new PluginExportAttribute(typeof(IProcessor)) { Name = "Failing" }));
                 manipulator.SaveRepository();
                 using (var log = new LogForm())
                 {
-                    log.SetUp(RepositoryEditTests.Get<MessageBoard>(main, "MessageBoard"));
-                    var lines = RepositoryEditTests.Get<TextBox>(log, "TextBox").Lines;
+                    log.SetUp(Running.Field<MessageBoard>(main, "MessageBoard"));
+                    var lines = Running.Field<TextBox>(log, "TextBox").Lines;
                     Assert.Contains(lines, line => line.Contains("MainForm.LoadOptions"));
                     Assert.Contains("saving failed", lines);
                     Assert.Contains(lines, line => line.Contains("FailingProcessor.RepositorySaving"));
@@ -47,7 +47,7 @@ namespace ClipExtension.Tests
             }
             finally
             {
-                typeof(MainForm).GetMethod("TearDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                Running.Call(main, "TearDown");
             }
         }
     }

@@ -18,15 +18,7 @@ namespace ClipExtension.Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, Private).GetValue(target);
-        }
 
-        static void Call(object target, string name)
-        {
-            target.GetType().GetMethod(name, Private).Invoke(target, new object[] { null, EventArgs.Empty });
-        }
 
         /// <summary>
         /// Runs act on the first shown TForm; started before the call that shows it modally.
@@ -47,12 +39,12 @@ namespace ClipExtension.Tests
         static void ShowOptionsForm(MainForm main, Action<OptionsForm> act)
         {
             OnShown(act);
-            typeof(MainForm).GetMethod("ShowOptionsForm", Private).Invoke(main, null);
+            Running.Call(main, "ShowOptionsForm");
         }
 
         static void TearDown(MainForm main)
         {
-            typeof(MainForm).GetMethod("TearDown", Private).Invoke(main, null);
+            Running.Call(main, "TearDown");
         }
 
         [Fact]
@@ -64,80 +56,80 @@ namespace ClipExtension.Tests
             var shown = new List<object>();
             ShowOptionsForm(main, form =>
             {
-                var hotKey = Field<LabeledCombinationKeysBox>(form, "ShowIncrementalSearchFormLabeledCombinationKeysBox").CombinationKeysBox;
-                var history = Field<LabeledNumericUpDown>(form, "MaxHistoryItemCountLabeledNumericUpDown").NumericUpDown;
+                var hotKey = Running.Field<LabeledCombinationKeysBox>(form, "ShowIncrementalSearchFormLabeledCombinationKeysBox").CombinationKeysBox;
+                var history = Running.Field<LabeledNumericUpDown>(form, "MaxHistoryItemCountLabeledNumericUpDown").NumericUpDown;
                 shown.Add(hotKey.CombinationKeys);
                 shown.Add(history.Value);
-                shown.Add(Field<TabControl>(form, "tabControlProcessors").TabPages[1].Controls[0].Text);
+                shown.Add(Running.Field<TabControl>(form, "tabControlProcessors").TabPages[1].Controls[0].Text);
                 hotKey.CombinationKeys = altZ;
                 history.Value = 7;
-                Field<LabeledNumericUpDown>(form, "BeforePasteDelayLabeledNumericUpDown").NumericUpDown.Value = 300;
+                Running.Field<LabeledNumericUpDown>(form, "BeforePasteDelayLabeledNumericUpDown").NumericUpDown.Value = 300;
 
                 // Pasters: add through the edit dialog, copy, move the copy up, remove the original.
-                var pasters = Field<UpDownListBox>(form, "PastersUpDownListBox");
+                var pasters = Running.Field<UpDownListBox>(form, "PastersUpDownListBox");
                 OnShown<PasterEditForm>(edit =>
                 {
-                    Field<LabeledTextBox>(edit, "labeledTextBox1").TextBox.Text = "mono";
-                    Field<LabeledKeysBox>(edit, "labeledKeysBox1").KeysBox.KeyData = Keys.B | Keys.Control;
-                    Field<OKCancelPanel>(edit, "okCancelPanel1").OKButton.PerformClick();
+                    Running.Field<LabeledTextBox>(edit, "labeledTextBox1").TextBox.Text = "mono";
+                    Running.Field<LabeledKeysBox>(edit, "labeledKeysBox1").KeysBox.KeyData = Keys.B | Keys.Control;
+                    Running.Field<OKCancelPanel>(edit, "okCancelPanel1").OKButton.PerformClick();
                 });
-                Call(form, "toolStripButtonAdd_Click");
+                Running.Click(form, "toolStripButtonAdd_Click");
                 pasters.ListBox.SelectedIndex = 0;
-                Call(form, "toolStripButtonCopy_Click");
+                Running.Click(form, "toolStripButtonCopy_Click");
                 ((Paster)pasters.ListBox.Items[0]).Keys = Keys.F2;
                 pasters.ListBox.ClearSelected();
                 pasters.ListBox.SelectedIndex = 1;
-                Call(pasters, "UpButton_Click");
+                Running.Click(pasters, "UpButton_Click");
                 pasters.ListBox.ClearSelected();
                 pasters.ListBox.SelectedIndex = 1;
-                Call(form, "toolStripButtonRemove_Click");
+                Running.Click(form, "toolStripButtonRemove_Click");
 
                 // A command hotkey: added from the command list, then given its keys.
                 OnShown<SelectForm>(select => ((Button)select.AcceptButton).PerformClick());
-                Call(form, "toolStripButtonAddGeneralCommandHotKey_Click");
-                Field<ListBox>(form, "GeneralCommandHotKeysListBox").SelectedIndex = 0;
+                Running.Click(form, "toolStripButtonAddGeneralCommandHotKey_Click");
+                Running.Field<ListBox>(form, "GeneralCommandHotKeysListBox").SelectedIndex = 0;
                 OnShown<CombinationKeysEditForm>(edit =>
                 {
                     edit.CombinationKeys = new CombinationKeys { KeyCode = Keys.E, Modifiers = Modifiers.Alt | Modifiers.Ctrl };
                     ((Button)edit.AcceptButton).PerformClick();
                 });
-                Call(form, "toolStripButtonEditGeneralCommandHotKey_Click");
+                Running.Click(form, "toolStripButtonEditGeneralCommandHotKey_Click");
 
                 // Plugin order: two entries over to the priority list, one back.
-                var order = Field<LabeledPluginsPreferenceBox>(form, "ProcessorsLabeledPluginsPreferenceBox").PluginsPreferenceBox;
+                var order = Running.Field<LabeledPluginsPreferenceBox>(form, "ProcessorsLabeledPluginsPreferenceBox").PluginsPreferenceBox;
                 order.DefaultListBox.SelectedItem = order.DefaultListBox.Items.Cast<PluginID>().Single(id => id.Name == "DuplicateItemBuster");
-                Call(order, "MoveDefaultToPriorityButton_Click");
+                Running.Click(order, "MoveDefaultToPriorityButton_Click");
                 order.DefaultListBox.SelectedIndex = 0;
-                Call(order, "MoveDefaultToPriorityButton_Click");
+                Running.Click(order, "MoveDefaultToPriorityButton_Click");
                 order.PriorityListBox.SelectedIndex = 1;
-                Call(order, "MovePriorityToDefaultButton_Click");
+                Running.Click(order, "MovePriorityToDefaultButton_Click");
 
-                var sample = Field<LabeledTextBox>(form, "labeledTextBoxFontSample").TextBox;
+                var sample = Running.Field<LabeledTextBox>(form, "labeledTextBoxFontSample").TextBox;
                 sample.Font = new Font(FontFamily.GenericMonospace, 11f, FontStyle.Bold);
                 sample.ForeColor = Color.Red;
                 sample.BackColor = Color.Yellow;
-                Field<OKCancelPanel>(form, "okCancelPanel1").OKButton.PerformClick();
+                Running.Field<OKCancelPanel>(form, "okCancelPanel1").OKButton.PerformClick();
             });
 
             // The dialog showed the stored values, and OK took effect without a restart.
             Assert.Equal(new object[] { new CombinationKeys { KeyCode = Keys.Z, Modifiers = Modifiers.Ctrl }, 100m, "設定項目はありません" }, shown);
-            var manipulator = Field<ClipboardManipulator>(main, "ClipboardManipulator");
+            var manipulator = Running.Field<ClipboardManipulator>(main, "ClipboardManipulator");
             Assert.Equal(7, manipulator.Repository.MaxHistoryItemCount);
             Assert.Equal(300, manipulator.BeforePasteDelay);
-            Assert.Contains(Field<List<HotKey>>(main, "HotKeys"), hotKey => hotKey.CombinationKeys.Equals(altZ) && hotKey.HasRegistered);
+            Assert.Contains(Running.Field<List<HotKey>>(main, "HotKeys"), hotKey => hotKey.CombinationKeys.Equals(altZ) && hotKey.HasRegistered);
             TearDown(main);
             Assert.True(File.Exists(Path.Combine(root, "Data", "Options.dat")));
 
             main = new MainForm();
             try
             {
-                var options = Field<AllOptions>(main, "AllOptions").CommonOptions;
+                var options = Running.Field<AllOptions>(main, "AllOptions").CommonOptions;
                 Assert.Equal(altZ, options.ShowIncrementalSearchFormKey);
                 Assert.Equal(new[] { "mono: B, Control" }, options.Pasters.Select(paster => paster.ToString()));
                 Assert.Equal(Keys.E, options.GeneralCommandKeys.Single().Value.KeyCode);
                 Assert.Equal("DuplicateItemBuster", options.ProcessorsPluginsPreference.PriorityIDs.Single().Name);
-                Assert.Equal("DuplicateItemBuster", Field<ClipboardManipulator>(main, "ClipboardManipulator").Processors.Items[0].Metadata.Name);
-                var search = Field<AllOptions>(main, "AllOptions").IncrementalSearchFormOptions;
+                Assert.Equal("DuplicateItemBuster", Running.Field<ClipboardManipulator>(main, "ClipboardManipulator").Processors.Items[0].Metadata.Name);
+                var search = Running.Field<AllOptions>(main, "AllOptions").IncrementalSearchFormOptions;
                 Assert.Equal(new object[] { 11f, FontStyle.Bold, Color.Red, Color.Yellow }, new object[] { search.Font.Size, search.Font.Style, search.ForeColor, search.BackColor });
             }
             finally
@@ -153,13 +145,13 @@ namespace ClipExtension.Tests
             var main = new MainForm();
             try
             {
-                var pasters = Field<AllOptions>(main, "AllOptions").CommonOptions.Pasters;
+                var pasters = Running.Field<AllOptions>(main, "AllOptions").CommonOptions.Pasters;
                 pasters.Add(new Paster { TargetProcessName = "xterm", Keys = Keys.V | Keys.Shift | Keys.Control });
                 ShowOptionsForm(main, form =>
                 {
                     // The list holds copies: an edit in place must not reach the stored paster.
-                    ((Paster)Field<UpDownListBox>(form, "PastersUpDownListBox").ListBox.Items[0]).TargetProcessName = "";
-                    Field<OKCancelPanel>(form, "okCancelPanel1").CancelButton.PerformClick();
+                    ((Paster)Running.Field<UpDownListBox>(form, "PastersUpDownListBox").ListBox.Items[0]).TargetProcessName = "";
+                    Running.Field<OKCancelPanel>(form, "okCancelPanel1").CancelButton.PerformClick();
                 });
                 Assert.Equal("xterm", pasters.Single().TargetProcessName);
             }

@@ -26,14 +26,14 @@ namespace ClipExtension.Tests
             var main = new MainForm();
             try
             {
-                var manipulator = RepositoryEditTests.Get<ClipboardManipulator>(main, "ClipboardManipulator");
+                var manipulator = Running.Field<ClipboardManipulator>(main, "ClipboardManipulator");
                 using (var form = new PluginListForm())
                 {
                     form.SetUp(manipulator.Processors, manipulator.FormatSupporterUnit.PluginContainer);
-                    var supporters = RepositoryEditTests.Get<TabPage>(form, "tabPageFormatSupporters").Controls.OfType<ListView>().Single();
-                    var processors = RepositoryEditTests.Get<TabPage>(form, "tabPageProcessors").Controls.OfType<ListView>().Single();
+                    var supporters = Running.Field<TabPage>(form, "tabPageFormatSupporters").Controls.OfType<ListView>().Single();
+                    var processors = Running.Field<TabPage>(form, "tabPageProcessors").Controls.OfType<ListView>().Single();
                     form.Show(); // Mono's list view sorts once its window exists: the tab is shown as a user would.
-                    RepositoryEditTests.Get<TabControl>(form, "tabControl1").SelectedTab = (TabPage)processors.Parent;
+                    Running.Field<TabControl>(form, "tabControl1").SelectedTab = (TabPage)processors.Parent;
                     Assert.Equal(new[] { "名前", "説明", "作者", "バージョン" }, processors.Columns.Cast<ColumnHeader>().Select(header => header.Text));
                     Assert.Equal(new[] { "TextFormatSupporter", "UnicodeTextを扱えます。100万文字を超える物は無視します", "sample_author", "1.02" },
                         supporters.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text));
@@ -49,7 +49,7 @@ namespace ClipExtension.Tests
             }
             finally
             {
-                typeof(MainForm).GetMethod("TearDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                Running.Call(main, "TearDown");
             }
         }
     }

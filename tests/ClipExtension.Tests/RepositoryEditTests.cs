@@ -37,7 +37,7 @@ namespace ClipExtension.Tests
         {
             ProgramFolder.Reset();
             Main = new MainForm();
-            var manipulator = Get<ClipboardManipulator>(Main, "ClipboardManipulator");
+            var manipulator = Running.Field<ClipboardManipulator>(Main, "ClipboardManipulator");
             Repository = manipulator.Repository;
             foreach (var text in new[] { "alpha", "beta\r\ngamma", "delta" })
             {
@@ -45,27 +45,19 @@ namespace ClipExtension.Tests
                 unit.LastUsedTime = DateTime.Now.AddMinutes(Repository.History.Count);
                 Repository.PushToHistory(unit);
             }
-            EditCommandTable = Get<CommandTable<EditCommandArgs>>(Main, "EditCommandTable");
+            EditCommandTable = Running.Field<CommandTable<EditCommandArgs>>(Main, "EditCommandTable");
             Form = new RepositoryEditForm();
-            Form.SetUp(Repository, Get<ControllerFactory>(Main, "CompositeControllerFactory"),
-                Get<List<string>>(Main, "Tags"), EditCommandTable, Get<IMessageOutput>(Main, "Output"));
+            Form.SetUp(Repository, Running.Field<ControllerFactory>(Main, "CompositeControllerFactory"),
+                Running.Field<List<string>>(Main, "Tags"), EditCommandTable, Running.Field<IMessageOutput>(Main, "Output"));
         }
 
         public void Dispose()
         {
             Form.Dispose();
-            typeof(MainForm).GetMethod("TearDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, null);
+            Running.Call(Main, "TearDown");
         }
 
-        internal static T Get<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
 
-        internal static void Call(object target, string name, params object[] args)
-        {
-            target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
 
         /// <summary>The next modal form of type T, once it shows, is handed to the action.</summary>
         internal static void WhenShown<T>(Action<T> action) where T : Form
@@ -83,7 +75,7 @@ namespace ClipExtension.Tests
 
         FilterListBox List(string viewer)
         {
-            return Get<DataUnitsViewer>(Form, viewer).ContentsFilterListBox;
+            return Running.Field<DataUnitsViewer>(Form, viewer).ContentsFilterListBox;
         }
 
         static IEnumerable<TextBox> TextBoxes(Control control)
@@ -106,29 +98,29 @@ namespace ClipExtension.Tests
 
             history.SelectAllItems();
             WhenShown<SelectForm>(f => f.AcceptButton.PerformClick()); // the first tag, AA
-            Call(Form, "toolStripButtonHistoryAddTags_Click", null, EventArgs.Empty);
+            Running.Call(Form, "toolStripButtonHistoryAddTags_Click", null, EventArgs.Empty);
             history.FilterText = "ta";
             WhenShown<SelectForm>(f => f.AcceptButton.PerformClick());
-            Call(Form, "toolStripButtonHistoryAddTags_Click", null, EventArgs.Empty);
+            Running.Call(Form, "toolStripButtonHistoryAddTags_Click", null, EventArgs.Empty);
             Assert.All(Repository.History, unit => Assert.Equal(new[] { "AA" }, unit.Tags));
 
             Assert.Equal(new[] { "delta", "beta\r\ngamma" }, Texts(history.GetMatchedItems<DataUnit>()));
             history.SelectAllItems();
-            Call(Form, "toolStripButtonMoveToFavorites_Click", null, EventArgs.Empty);
+            Running.Call(Form, "toolStripButtonMoveToFavorites_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "alpha" }, Texts(Repository.History));
             Assert.Equal(new[] { "delta", "beta\r\ngamma" }, Texts(favorites.GetMatchedItems<DataUnit>()));
 
             favorites.FilterText = "gam";
             WhenShown<SelectForm>(f => f.AcceptButton.PerformClick());
-            Call(Form, "toolStripButtonFavoritesRemoveTags_Click", null, EventArgs.Empty);
-            Call(Form, "toolStripButtonMoveToHistory_Click", null, EventArgs.Empty);
+            Running.Call(Form, "toolStripButtonFavoritesRemoveTags_Click", null, EventArgs.Empty);
+            Running.Call(Form, "toolStripButtonMoveToHistory_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "delta" }, Texts(Repository.Favorites));
             Assert.Empty(Repository.History.Single(unit => unit.ToString() == "beta\r\ngamma").Tags);
 
             history.FilterText = "alpha";
-            Call(Form, "HistoryContentsFilterListBox_ListBoxKeyDown", null, new KeyEventArgs(Keys.Delete));
+            Running.Call(Form, "HistoryContentsFilterListBox_ListBoxKeyDown", null, new KeyEventArgs(Keys.Delete));
             favorites.FilterText = "";
-            Call(Form, "FavoritesContentsFilterListBox_ListBoxKeyDown", null, new KeyEventArgs(Keys.Delete));
+            Running.Call(Form, "FavoritesContentsFilterListBox_ListBoxKeyDown", null, new KeyEventArgs(Keys.Delete));
             Assert.Equal(new[] { "beta\r\ngamma" }, Texts(Repository.History));
             Assert.Empty(Repository.Favorites);
         }
@@ -143,18 +135,18 @@ namespace ClipExtension.Tests
             {
                 WhenShown<DataUnitEditForm>(f =>
                 {
-                    Get<LabeledTextBox>(f, "NameLabeledTextBox").TextBox.Text = ok ? "name" : "other";
-                    Get<ListBox>(f, "TagsListBox").Items.Add(ok ? "Mail" : "URL");
-                    TextBoxes(Get<TabControl>(f, "DataTabControl").TabPages[0]).Single().Text = ok ? "edited" : "dropped";
-                    (ok ? Get<OKCancelPanel>(f, "okCancelPanel1").OKButton : f.CancelButton).PerformClick();
+                    Running.Field<LabeledTextBox>(f, "NameLabeledTextBox").TextBox.Text = ok ? "name" : "other";
+                    Running.Field<ListBox>(f, "TagsListBox").Items.Add(ok ? "Mail" : "URL");
+                    TextBoxes(Running.Field<TabControl>(f, "DataTabControl").TabPages[0]).Single().Text = ok ? "edited" : "dropped";
+                    (ok ? Running.Field<OKCancelPanel>(f, "okCancelPanel1").OKButton : f.CancelButton).PerformClick();
                 });
                 if (ok)
                 {
-                    Call(Form, "HistoryContentsFilterListBox_ListBoxDoubleClick", null, EventArgs.Empty);
+                    Running.Call(Form, "HistoryContentsFilterListBox_ListBoxDoubleClick", null, EventArgs.Empty);
                 }
                 else
                 {
-                    Call(Form, "HistoryContentsFilterListBox_ListBoxKeyDown", null, new KeyEventArgs(Keys.Return));
+                    Running.Call(Form, "HistoryContentsFilterListBox_ListBoxKeyDown", null, new KeyEventArgs(Keys.Return));
                 }
                 Assert.Equal("name", unit.Name);
                 Assert.Equal(new[] { "Mail" }, unit.Tags);
@@ -173,10 +165,10 @@ namespace ClipExtension.Tests
             object[] listed = null;
             WhenShown<SelectForm>(f =>
             {
-                listed = Get<FilterListBox>(f, "FilterListBox").GetMatchedItems<object>().ToArray();
+                listed = Running.Field<FilterListBox>(f, "FilterListBox").GetMatchedItems<object>().ToArray();
                 f.AcceptButton.PerformClick();
             });
-            Call(Form, "toolStripButtonHistoryShowCommandSearchForm_Click", null, EventArgs.Empty);
+            Running.Call(Form, "toolStripButtonHistoryShowCommandSearchForm_Click", null, EventArgs.Empty);
             Assert.Equal(EditCommandTable.Commands.ToArray(), listed);
             Assert.Equal(new[] { "DELTA", "BETA\r\nGAMMA", "alpha" }, Texts(history.GetMatchedItems<DataUnit>()));
         }

@@ -25,7 +25,7 @@ namespace ClipExtension.Tests
             target.GetType().GetMethod(name, Private).Invoke(target, args);
         }
 
-        public static void Click(MainForm form, string handler)
+        public static void Click(object form, string handler)
         {
             Call(form, handler, null, EventArgs.Empty);
         }
