@@ -222,6 +222,7 @@ namespace ClipExtension
 			{
 				hotKey.Dispose();
 			}
+			this.HotKeys.Clear();
 		}
 
 		private void SaveOptions()

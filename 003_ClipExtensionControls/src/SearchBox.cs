@@ -18,7 +18,7 @@ namespace ClipExtension.Controls
 	{
 		public SearchBox() {
 			InitializeComponent();
-			this.DialogResult = DialogResult.OK;
+			this.DialogResult = DialogResult.None;
 			
 			// Migemo
 			this.ReadDllButton_LinkClicked();

@@ -96,7 +96,7 @@ namespace ClipExtension.Main
             {
                 // The multiply and XOR may overflow int, which unchecked allows. A null Target
                 // contributes 0.
-                return ((Target != null ? Target.GetHashCode() ^ Target.Tags.GetHashCode() : 0) * 397) ^ LastUsedTimeTicks.GetHashCode();
+                return ((Target != null ? Target.GetHashCode() ^ Target.Tags.SequenceGetHashCode() : 0) * 397) ^ LastUsedTimeTicks.GetHashCode();
             }
         }
     }

@@ -44,7 +44,7 @@ namespace ClipExtension.Main
         {
             // The table must be rebuilt before the cleanup. The cleanup deletes every .dat file
             // not in the new table, so files of entries dropped from the list are removed and
-            // files of kept entries survive.
+            // files of kept entries, and files that failed to load, survive.
             UpdateTable(data, directory, table);
             RemoveNeedLessFiles(table, directory);
             // Every entry is written again on each save, including unchanged ones.
@@ -53,7 +53,7 @@ namespace ClipExtension.Main
 
         private void DoSerialize(IEnumerable<Tuple<DataUnit, string>> table, DataUnitSerializationItemSerializer serializer)
         {
-            foreach (var item in table)
+            foreach (var item in table.Where(tuple => tuple.Item1 != null))
             {
                 var dataUnit = Convert(item.Item1);
                 serializer.Serialize(dataUnit, item.Item2);
@@ -76,6 +76,7 @@ namespace ClipExtension.Main
                 string fileName = GetFileName(dataUnit, directory, table, ref number);
                 newTable.Add(new Tuple<DataUnit, string>(dataUnit, fileName));
             }
+            newTable.AddRange(table.Where(tuple => tuple.Item1 == null));
 
             table.Clear();
             table.AddRange(newTable);
@@ -94,14 +95,14 @@ namespace ClipExtension.Main
                 }
             }
             // The name is the local time to the second plus the counter. A second save within the
-            // same second restarts the counter at 0, so its new names can repeat names already in
-            // use.
+            // same second restarts the counter at 0, so a name already in use is passed over.
             name = DateTime.Now.ToString("yyyyMMddHHmmss");
             name += string.Format("-{0:D10}", number) + ".dat";
             // The name must be built as Path.Combine(directory, name). The cleanup compares it
             // with the paths Directory.GetFiles returns for this same directory string.
             name = Path.Combine(directory, name);
             number = number + 1;
+            if (Contains(table, name)) return GetFileName(dataUnit, directory, table, ref number);
             return name;
         }
 
@@ -137,8 +138,8 @@ namespace ClipExtension.Main
 
         private List<DataUnit> DeSerialize(string directory, List<Tuple<DataUnit, string>> table, DataUnitSerializationItemSerializer serializer)
         {
-            // Files that fail to load, or load as null, are left out of the table. The next save
-            // therefore deletes them.
+            // Files that load as null are left out of the table, so the next save deletes them.
+            // Files that fail to load stay in the table without an entry, so no save deletes them.
             table.Clear();
             var data = new List<DataUnit>();
             // The order of entries follows Directory.GetFiles, which has no guaranteed order.
@@ -157,6 +158,7 @@ namespace ClipExtension.Main
                 {
                     Console.WriteLine(ex.Message);
                     Console.WriteLine(ex.StackTrace);
+                    table.Add(new Tuple<DataUnit, string>(null, file));
                 }
             }
             return data;

@@ -112,7 +112,7 @@ namespace ClipExtension.Options
 				int result = FormatSupportersPluginsPreference.GetHashCode();
 				result = (result * 397) ^ Pasters.SequenceGetHashCode();
 				result = (result * 397) ^ ProcessorsPluginsPreference.GetHashCode();
-				// As in Equals, a null hotkey here throws instead of hashing.
+				// CombinationKeys is a struct, so an unset hotkey hashes as the empty combination.
 				result = (result * 397) ^ ShowIncrementalSearchFormKey.GetHashCode();
 				result = (result * 397) ^ ShowGeneralCommandSearchFormKey.GetHashCode();
 				result = (result * 397) ^ ShowRepositoryEditFormKey.GetHashCode();

@@ -43,7 +43,7 @@ namespace Velnelia.Collections.Generic
             {
                 // XOR ignores order, so {1,2} and {2,1} hash alike; with Int32 elements the result
                 // is 1 ^ 2 = 3. A value that appears twice cancels out, so {5,5} hashes to 0.
-                returnedHashCode = elementObj.GetHashCode() ^ returnedHashCode;
+                returnedHashCode = (elementObj != null ? elementObj.GetHashCode() : 0) ^ returnedHashCode;
             }
 
             return returnedHashCode;

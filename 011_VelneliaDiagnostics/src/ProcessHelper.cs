@@ -77,7 +77,7 @@ namespace Velnelia.Diagnostics
 			{
 				throw new ArgumentNullException("commandLine");
 			}
-			if(commandLine == string.Empty)
+			if(commandLine.Trim() == string.Empty)
 			{
 				throw new ArgumentException("commandLine == string.Empty");
 			}

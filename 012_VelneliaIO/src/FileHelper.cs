@@ -231,7 +231,7 @@ namespace Velnelia.IO {
             compCmd.Append(" ");
             compCmd.Append(PathHelper.DoubleQuotString("%1"));
 
-            // The extension key is closed right away; key itself is left open.
+            // Each key is closed once its values are set.
             RegistryKey extKey = Registry.ClassesRoot
                 .CreateSubKey(
                     extension
@@ -252,6 +252,7 @@ namespace Velnelia.IO {
             cmdKey.SetValue("", compCmd.ToString());
 
             cmdKey.Close();
+            key.Close();
         }
 
         public static void UnRegisterExtension(string extension,

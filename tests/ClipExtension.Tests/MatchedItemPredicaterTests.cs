@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using ClipExtension.Common;
 using ClipExtension.Controls;
 using Xunit;
@@ -47,6 +48,17 @@ namespace ClipExtension.Tests
             Assert.Equal(new[] { "Hello world" }, Matched("hello", SearchMode.Normal, firstMatching: true));
             Assert.Equal(new[] { "say hello" }, Matched("hello", SearchMode.Normal, caseSensitive: true));
             Assert.Equal(new[] { "Hello world" }, Matched("hello", SearchMode.Normal, tags: "ma"));
+        }
+
+        [Fact]
+        public void SearchBoxReportsOkOnlyOnceItsRunButtonIsClicked()
+        {
+            using (var box = new SearchBox())
+            {
+                Assert.Equal(DialogResult.None, box.DialogResult);
+                Running.Click(box, "MigemoExecuteButton_Click");
+                Assert.Equal(DialogResult.OK, box.DialogResult);
+            }
         }
     }
 }

@@ -117,6 +117,8 @@ namespace ClipExtension.Tests
             Assert.Equal(7, manipulator.Repository.MaxHistoryItemCount);
             Assert.Equal(300, manipulator.BeforePasteDelay);
             Assert.Contains(Running.Field<List<HotKey>>(main, "HotKeys"), hotKey => hotKey.CombinationKeys.Equals(altZ) && hotKey.HasRegistered);
+            // The three window keys and the command key; the disposed ones are gone from the list.
+            Assert.Equal(4, Running.Field<List<HotKey>>(main, "HotKeys").Count);
             TearDown(main);
             Assert.True(File.Exists(Path.Combine(root, "Data", "Options.dat")));
 

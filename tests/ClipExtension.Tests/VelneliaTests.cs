@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Velnelia.Collections.Generic;
 using Velnelia.Collections.Specialized;
 using Velnelia.Windows.Forms;
 using Velnelia.Windows.Forms.AutoGeneration;
@@ -133,6 +134,19 @@ namespace ClipExtension.Tests
             Assert.IsType<OtherController>(controller);
             Assert.Equal(1, controller.Target);
             Assert.Throws<ArgumentException>(() => factory.Create(1.0));
+        }
+    }
+
+    public class EnumerableEqualityComparerTests
+    {
+        [Fact]
+        public void SequencesEqualWithANullElementHashAlike()
+        {
+            var comparer = new EnumerableEqualityComparer<string>();
+            var first = new[] { "a", null };
+            var second = new[] { "a", null };
+            Assert.True(comparer.Equals(first, second));
+            Assert.Equal(comparer.GetHashCode(first), comparer.GetHashCode(second));
         }
     }
 
