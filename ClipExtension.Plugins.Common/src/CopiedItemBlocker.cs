@@ -88,10 +88,10 @@ namespace ClipExtension.Plugins.Common
                 return;
             }
 
-            var time = DateTime.Now - Cache.LastUsedTime;
+            var elapsed = DateTime.Now - Cache.LastUsedTime;
             // Example: copied at 10:00:00, read at 10:00:04 gives 4s > 3s, so the cache is cleared
             // and the item is allowed.
-            if (LifeTimeLimit < time)
+            if (LifeTimeLimit < elapsed)
             {
                 Cache = null;
             }
