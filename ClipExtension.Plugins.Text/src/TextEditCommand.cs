@@ -12,8 +12,7 @@ namespace ClipExtension.Plugins.Text
 		/// </summary>
 		public override void Execute(EditCommandArgs args)
 		{
-			var list = TextHelper.Extract(args.Targets);
-			foreach (var data in list)
+			foreach (var data in TextHelper.Extract(args.Targets))
 			{
 				// The edited string replaces the stored text directly, so Edit's return value
 				// becomes the stored value.
