@@ -27,7 +27,7 @@ namespace Velnelia
         /// <summary>
         /// Updates since the last increment.
         /// </summary>
-        private int temp;
+        private int elapsedUpdates;
 
         /// <summary>
         /// Loop.
@@ -67,7 +67,7 @@ namespace Velnelia
                 count = value;
                 // Setting Count restarts the interval, so the next increment comes a full Interval
                 // of updates later.
-                TempClear();
+                ClearElapsedUpdates();
             }
         }
 
@@ -248,13 +248,13 @@ namespace Velnelia
         {
             // With interval 3, the count goes up on the 3rd, 6th and 9th enabled Update call;
             // disabled calls are not counted.
-            ++temp;
-            if (interval <= temp)
+            ++elapsedUpdates;
+            if (interval <= elapsedUpdates)
             {
-                // Count is advanced before temp is cleared; when Increment restarts, the Count
-                // setter has cleared temp already and clearing again is harmless.
+                // Count is advanced before elapsedUpdates is cleared; when Increment restarts, the
+                // Count setter has cleared it already and clearing again is harmless.
                 Increment();
-                TempClear();
+                ClearElapsedUpdates();
             }
         }
 
@@ -299,9 +299,9 @@ namespace Velnelia
         /// <summary>
         /// ReSet.
         /// </summary>
-        private void TempClear()
+        private void ClearElapsedUpdates()
         {
-            temp = 0;
+            elapsedUpdates = 0;
         }
 
         #endregion ReSet
