@@ -96,9 +96,9 @@ namespace Velnelia.Collections.Generic
         {
             // The result of Extract is copied again so that the caller gets a separate List
             // instance.
-            var extractedArray = Extract(enumerable, isMatched);
+            var extracted = Extract(enumerable, isMatched);
 
-            return ToList(extractedArray);
+            return ToList(extracted);
         }
         /// <summary>
         /// 列挙型から指定の型の要素のみをIList&lt;TResult>として返します。
@@ -141,9 +141,9 @@ namespace Velnelia.Collections.Generic
         public static List<TResult> ExtractOfTypeToList<T, TResult>(IEnumerable<T> enumerable)
             where TResult : T
         {
-            var extractedArray = ExtractOfType<T, TResult>(enumerable);
+            var extracted = ExtractOfType<T, TResult>(enumerable);
 
-            return ToList(extractedArray);
+            return ToList(extracted);
         }
         /// <summary>
         /// IEnumarableからListに変換します。
