@@ -41,6 +41,9 @@ namespace Velnelia.IO.FileManipulation {
             set;
         }
 
+        /// <summary>
+        /// Destination is never looked at when matching.
+        /// </summary>
         public bool IsMatch(MatchArguments arguments) {
             string targetName;
             if (this.OnlyNameMatching) {
@@ -58,9 +61,6 @@ namespace Velnelia.IO.FileManipulation {
             return this.IsMatch(targetName);
         }
 
-        /// <summary>
-        /// Destination is never looked at when matching.
-        /// </summary>
         public abstract ICondition Clone();
         protected abstract bool IsMatch(
             string target);
