@@ -81,8 +81,7 @@ namespace Velnelia.Windows.Forms.AutoGeneration
             // The constructor checked earlier always exists here. The cast requires controllerType
             // to derive from Controller, and this is only enforced when a controller is created.
             ConstructorInfo constructor = ControllerType.GetConstructor(new Type[] { typeof(object) });
-            Controller controller = (Controller)constructor.Invoke(new object[] { target });
-            return (Controller)controller;
+            return (Controller)constructor.Invoke(new object[] { target });
         }
 
         #endregion
