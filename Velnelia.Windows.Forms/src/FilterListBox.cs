@@ -4,7 +4,6 @@ namespace Velnelia.Windows.Forms
     using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using System.Diagnostics.CodeAnalysis;
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
@@ -927,7 +926,6 @@ namespace Velnelia.Windows.Forms
             base.Dispose(disposing);
         }
 
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Style", "IDE1006", Justification = "ic designer.")]
         private void InitializeComponent()
         {
             this.RootTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
