@@ -870,9 +870,7 @@ namespace Velnelia.Windows.Forms
             // reports 10.
             if (0 < this.MaxShowItemCount)
             {
-                var limitedItems = matchedItems
-                    .Take(this.MaxShowItemCount);
-                this.MatchedItemsListBox.Items.AddRange(limitedItems.ToArray());
+                this.MatchedItemsListBox.Items.AddRange(matchedItems.Take(this.MaxShowItemCount).ToArray());
             }
             else
             {
