@@ -88,9 +88,9 @@ namespace Velnelia.Windows.Forms.AutoGeneration
 
         #region InnerMethod
 
-        private bool HasMatchedConstructor(Type controller)
+        private bool HasMatchedConstructor(Type controllerType)
         {
-            ConstructorInfo constructor = controller.GetConstructor(new Type[] { typeof(Object) });
+            ConstructorInfo constructor = controllerType.GetConstructor(new Type[] { typeof(Object) });
             return constructor != null;
         }
 
