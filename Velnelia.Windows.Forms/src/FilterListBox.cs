@@ -184,7 +184,7 @@ namespace Velnelia.Windows.Forms
         }
 
         [Browsable(false)]
-        public bool ListBoxFoucused
+        public bool ListBoxFocused
         {
             get
             {

@@ -12,16 +12,16 @@ namespace Velnelia.Windows.Forms.AutoGeneration
     {
         #region Field & Property
 
-        readonly Type ControllerTypeStroe;
+        readonly Type ControllerTypeStore;
 
-        readonly Type TargetTypeStroe;
+        readonly Type TargetTypeStore;
 
         /// <summary>
         /// Target Type
         /// </summary>
         public Type TargetType
         {
-            get { return TargetTypeStroe; }
+            get { return TargetTypeStore; }
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Velnelia.Windows.Forms.AutoGeneration
         /// </summary>
         public Type ControllerType
         {
-            get { return ControllerTypeStroe; }
+            get { return ControllerTypeStore; }
         }
 
         #endregion
@@ -51,8 +51,8 @@ namespace Velnelia.Windows.Forms.AutoGeneration
             {
                 throw new ArgumentException("controllerType has not matched constructor.");
             }
-            TargetTypeStroe = targetType;
-            ControllerTypeStroe = controllerType;
+            TargetTypeStore = targetType;
+            ControllerTypeStore = controllerType;
         }
 
         #endregion
