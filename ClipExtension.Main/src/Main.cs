@@ -12,7 +12,6 @@ namespace ClipExtension.Main
     using System.ComponentModel.Composition;
     using System.ComponentModel.Composition.Hosting;
     using System.Threading;
-    using ClipExtension.Plugins;
     using Velnelia.Collections.Generic;
     using Velnelia.Diagnostics;
     using Velnelia.IO;
