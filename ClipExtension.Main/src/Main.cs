@@ -586,9 +586,6 @@ namespace ClipExtension.Main
                     return;
                 }
 
-                // Items.Remove and FirstOrDefault compare the Lazy wrappers, so each plugin found
-                // is moved, not copied. For example, with items A, B, C and priority IDs C then A,
-                // the result is C, A, B.
                 if (!CopyingFromClipboardWithProcessors(dataUnit))
                 {
                     return;
@@ -826,6 +823,9 @@ namespace ClipExtension.Main
         {
             var priorityItems = new List<Lazy<T, IPluginMetadata>>();
 
+            // Items.Remove and FirstOrDefault compare the Lazy wrappers, so each plugin found
+            // is moved, not copied. For example, with items A, B, C and priority IDs C then A,
+            // the result is C, A, B.
             foreach (var priorityID in pluginsPreference.PriorityIDs)
             {
                 var priotityItem = Find(priorityID);
