@@ -14,9 +14,9 @@ namespace ClipExtension.Main
     {
         private DataUnitSerializationItem Convert(DataUnit dataUnit)
         {
-            var unit = new DataUnitSerializationItem { Target = dataUnit };
-            unit.UpdateFromTarget();
-            return unit;
+            var item = new DataUnitSerializationItem { Target = dataUnit };
+            item.UpdateFromTarget();
+            return item;
         }
 
         private DataUnit Convert(DataUnitSerializationItem item)
@@ -55,8 +55,8 @@ namespace ClipExtension.Main
         {
             foreach (var item in table.Where(tuple => tuple.Item1 != null))
             {
-                var dataUnit = Convert(item.Item1);
-                serializer.Serialize(dataUnit, item.Item2);
+                var serializationItem = Convert(item.Item1);
+                serializer.Serialize(serializationItem, item.Item2);
             }
         }
 
