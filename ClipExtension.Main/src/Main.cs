@@ -457,7 +457,7 @@ namespace ClipExtension.Main
             }
             catch (Exception ex)
             {
-                WriteExceptionInformaition(ex);
+                WriteExceptionInformation(ex);
             }
 
             return false;
@@ -502,7 +502,7 @@ namespace ClipExtension.Main
                 }
                 catch (Exception ex)
                 {
-                    WriteExceptionInformaition(ex);
+                    WriteExceptionInformation(ex);
                 }
             }
 
@@ -514,7 +514,7 @@ namespace ClipExtension.Main
                 }
                 catch (Exception ex)
                 {
-                    WriteExceptionInformaition(ex);
+                    WriteExceptionInformation(ex);
                 }
             }
         }
@@ -531,7 +531,7 @@ namespace ClipExtension.Main
                 }
                 catch (Exception ex)
                 {
-                    WriteExceptionInformaition(ex);
+                    WriteExceptionInformation(ex);
                 }
             }
 
@@ -543,7 +543,7 @@ namespace ClipExtension.Main
                 }
                 catch (Exception ex)
                 {
-                    WriteExceptionInformaition(ex);
+                    WriteExceptionInformation(ex);
                 }
             }
         }
@@ -600,7 +600,7 @@ namespace ClipExtension.Main
             {
                 // Any failure while capturing is written to the output and swallowed, so a bad
                 // clipboard item never breaks the watcher's event.
-                WriteExceptionInformaition(ex);
+                WriteExceptionInformation(ex);
             }
         }
 
@@ -615,7 +615,7 @@ namespace ClipExtension.Main
             PasterUnit.Paste();
         }
 
-        private void WriteExceptionInformaition(Exception e)
+        private void WriteExceptionInformation(Exception e)
         {
             Output.WriteLine(e.Message);
             Output.WriteLine(e.StackTrace);
@@ -698,7 +698,7 @@ namespace ClipExtension.Main
                 }
                 catch (Exception ex)
                 {
-                    WriteExceptionInformaition(ex);
+                    WriteExceptionInformation(ex);
                 }
 
                 // Cancel is checked after every processor, including one that threw. A processor
@@ -725,7 +725,7 @@ namespace ClipExtension.Main
                 }
                 catch (Exception ex)
                 {
-                    WriteExceptionInformaition(ex);
+                    WriteExceptionInformation(ex);
                 }
             }
         }
@@ -742,7 +742,7 @@ namespace ClipExtension.Main
                 }
                 catch (Exception ex)
                 {
-                    WriteExceptionInformaition(ex);
+                    WriteExceptionInformation(ex);
                 }
 
                 if (args.Cancel)
@@ -766,7 +766,7 @@ namespace ClipExtension.Main
                 }
                 catch (Exception ex)
                 {
-                    WriteExceptionInformaition(ex);
+                    WriteExceptionInformation(ex);
                 }
             }
         }
@@ -828,11 +828,11 @@ namespace ClipExtension.Main
             // the result is C, A, B.
             foreach (var priorityID in pluginsPreference.PriorityIDs)
             {
-                var priotityItem = Find(priorityID);
-                if (priotityItem != null)
+                var priorityItem = Find(priorityID);
+                if (priorityItem != null)
                 {
-                    priorityItems.Add(priotityItem);
-                    Items.Remove(priotityItem);
+                    priorityItems.Add(priorityItem);
+                    Items.Remove(priorityItem);
                 }
             }
 

@@ -178,8 +178,8 @@ namespace ClipExtension.Main
             string[] files = Directory.GetFiles(pluginsDirectory, "*.dll");
             foreach (var file in files)
             {
-                var assemply = Assembly.LoadFrom(file);
-                deserializer.RegisterAssembly(assemply);
+                var assembly = Assembly.LoadFrom(file);
+                deserializer.RegisterAssembly(assembly);
             }
             return deserializer;
         }
