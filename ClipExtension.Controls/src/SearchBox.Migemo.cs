@@ -12,7 +12,7 @@ namespace ClipExtension.Controls
 		/// Opening is skipped when already open. Every failure, including a missing DLL or an
 		/// exception, returns quietly and leaves Migemo unusable.
 		/// </summary>
-		private void ReadDllButton_LinkClicked() {
+		private void OpenMigemo() {
 			if(migemo.IsOpened == true)
 				return;
 			

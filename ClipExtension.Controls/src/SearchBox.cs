@@ -21,7 +21,7 @@ namespace ClipExtension.Controls
 			this.DialogResult = DialogResult.None;
 			
 			// Migemo
-			this.ReadDllButton_LinkClicked();
+			this.OpenMigemo();
 		}
 		
 		/// <summary>
