@@ -66,13 +66,13 @@ namespace ClipExtension.Controls
         /// <param name="filter"></param>
         /// <param name="tags"></param>
         /// <param name="searchMode"></param>
-        /// <param name="initialSearch"></param>
+        /// <param name="firstMatching"></param>
         /// <param name="caseSensitive"></param>
-        public void PrepareIsMatchedItemArgs(string filter, string tags, SearchMode searchMode, bool initialSearch, bool caseSensitive)
+        public void PrepareIsMatchedItemArgs(string filter, string tags, SearchMode searchMode, bool firstMatching, bool caseSensitive)
         {
             Args = new IsMatchedItemArgs();
             Args.SearchMode = searchMode;
-            Args.FirstMatching = initialSearch;
+            Args.FirstMatching = firstMatching;
             Args.CaseSensitive = caseSensitive;
             Args.Tags = Split(tags);
             switch (searchMode)
