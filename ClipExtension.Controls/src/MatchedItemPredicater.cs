@@ -56,8 +56,7 @@ namespace ClipExtension.Controls
         /// <param name="item">DataUnit</param>
         public bool IsMatchedItem(string filterText, object item)
         {
-            DataUnit dataUnit = (DataUnit)item;
-            return IsMatchedItem(dataUnit);
+            return IsMatchedItem((DataUnit)item);
         }
 
         /// <summary>
