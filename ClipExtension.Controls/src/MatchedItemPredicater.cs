@@ -47,7 +47,7 @@ namespace ClipExtension.Controls
         /// <summary>
         /// Migemoが利用可能かどうかを表すboolを取得する。
         /// </summary>
-        public bool HasMigemo { get { return !(Migemo == null); } }
+        public bool HasMigemo { get { return Migemo != null; } }
 
         /// <summary>
         /// アイテムがフィルタ用のテキストに含まれているかどうかを調べる。
