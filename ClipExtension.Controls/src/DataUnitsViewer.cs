@@ -620,15 +620,15 @@ namespace ClipExtension.Controls {
                 return 1;
             }
 
-            var ax = (DataUnit)x;
-            var ay = (DataUnit)y;
+            var dataUnitX = (DataUnit)x;
+            var dataUnitY = (DataUnit)y;
             // Arguments are swapped so the most recently used entry sorts first; ties fall back to
             // ordinal-free string order of the entry text.
-            var c = ay.LastUsedTime.CompareTo(ax.LastUsedTime);
-            if (c != 0) {
-                return c;
+            var result = dataUnitY.LastUsedTime.CompareTo(dataUnitX.LastUsedTime);
+            if (result != 0) {
+                return result;
             }
-            return ax.ToString().CompareTo(ay.ToString());
+            return dataUnitX.ToString().CompareTo(dataUnitY.ToString());
         }
     }
 }
