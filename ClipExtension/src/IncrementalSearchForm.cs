@@ -87,7 +87,7 @@ namespace ClipExtension
 		/// Copies the viewer's current settings back into the shared Options, so the next search
 		/// window opens with them. It is called on hide and on close.
 		/// </summary>
-		private void UpdateToOptitons()
+		private void UpdateToOptions()
 		{
 			this.Options.MaxShowItemCount = this.DataUnitsViewer.ContentsFilterListBox.MaxShowItemCount;
 			this.Options.InformationPanelCollapsed = this.DataUnitsViewer.InformationPanelCollapsed;
@@ -216,7 +216,7 @@ namespace ClipExtension
 		private void HideAndMore()
 		{
 			this.Hide();
-			UpdateToOptitons();
+			UpdateToOptions();
 		}
 
 		private void Copy()
@@ -279,7 +279,7 @@ namespace ClipExtension
 
 		private void IncrementalSearchForm_FormClosed(object? sender, FormClosedEventArgs e)
 		{
-			UpdateToOptitons();
+			UpdateToOptions();
 		}
 
 		private void UpdateTextAndToolStripItems()
