@@ -180,7 +180,7 @@ namespace ClipExtension
 				return;
 			}
 
-			HideAndMore();
+			HideAndUpdateToOptions();
 
 			var list = DataUnitsViewer.ContentsFilterListBox.GetSelectedItems<DataUnit>();
 
@@ -213,7 +213,7 @@ namespace ClipExtension
 		/// The form is hidden, not closed, and may be shown again. Options are saved here as well
 		/// as on close.
 		/// </summary>
-		private void HideAndMore()
+		private void HideAndUpdateToOptions()
 		{
 			this.Hide();
 			UpdateToOptions();
@@ -226,7 +226,7 @@ namespace ClipExtension
 			// A null result leaves the window open and the clipboard untouched.
 			if (item != null)
 			{
-				HideAndMore();
+				HideAndUpdateToOptions();
 				ClipboardManipulator.Copy(item);
 			}
 		}
@@ -237,7 +237,7 @@ namespace ClipExtension
 
 			if (item != null)
 			{
-				HideAndMore();
+				HideAndUpdateToOptions();
 				ClipboardManipulator.CopyAndPaste(item);
 			}
 		}
