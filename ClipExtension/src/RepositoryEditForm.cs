@@ -104,7 +104,7 @@ namespace ClipExtension
       {
         case Keys.Delete:
           e.SuppressKeyPress = true;
-          this.RemoveFavoritesSelectedItem();
+          this.RemoveFavoritesSelectedItems();
           break;
         case Keys.Return:
           e.SuppressKeyPress = true;
@@ -253,7 +253,7 @@ namespace ClipExtension
       this.EditSelectedItem(this.FavoritesDataUnitsViewer);
     }
 
-    void RemoveFavoritesSelectedItem()
+    void RemoveFavoritesSelectedItems()
     {
       if (this.FavoritesDataUnitsViewer.ContentsFilterListBox.HasSelectedItems() == false)
       {
@@ -404,7 +404,7 @@ namespace ClipExtension
 
     void toolStripButtonFavoritesRemoveSelectedItems_Click(object sender, EventArgs e)
     {
-      this.RemoveFavoritesSelectedItem();
+      this.RemoveFavoritesSelectedItems();
     }
 
     void toolStripButtonHistoryShowCommandSearchForm_Click(object sender, EventArgs e)
