@@ -122,8 +122,8 @@ namespace ClipExtension
 		{
 			ClipboardManipulator.Repository.Adjust();
 			List<DataUnit> dataUnits = new List<DataUnit>();
-			dataUnits.AddRange((IEnumerable<DataUnit>)this.ClipboardManipulator.Repository.History);
-			dataUnits.AddRange((IEnumerable<DataUnit>)this.ClipboardManipulator.Repository.Favorites);
+			dataUnits.AddRange(this.ClipboardManipulator.Repository.History);
+			dataUnits.AddRange(this.ClipboardManipulator.Repository.Favorites);
 			using (IncrementalSearchForm form = new IncrementalSearchForm(Output,
 				ClipboardManipulator, AllOptions.IncrementalSearchFormOptions,
 				dataUnits, ClipboardManipulateCommandTable, Tags))
