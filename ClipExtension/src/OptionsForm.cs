@@ -114,8 +114,7 @@ namespace ClipExtension
             var pluginIDs = CreatePluginIDList(plugins);
             // Except also drops duplicate IDs, so each plugin appears at most once in the default
             // list. A priority ID with no loaded plugin stays only in the priority list.
-            var defalutIDs = pluginIDs.Except(preference.PriorityIDs);
-            return defalutIDs.ToArray();
+            return pluginIDs.Except(preference.PriorityIDs).ToArray();
         }
 
         private List<PluginID> CreatePluginIDList<T>(IEnumerable<Lazy<T, IPluginMetadata>> plugins)
@@ -130,11 +129,9 @@ namespace ClipExtension
 
         private void SetUpPluginTabPages<T>(IEnumerable<Lazy<T, IPluginMetadata>> plugins, TabControl parent)
         {
-            TabPage tabPage;
             foreach (var plugin in plugins)
             {
-                tabPage = CreateTabPage(plugin);
-                parent.TabPages.Add(tabPage);
+                parent.TabPages.Add(CreateTabPage(plugin));
             }
         }
 

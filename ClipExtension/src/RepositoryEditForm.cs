@@ -174,9 +174,8 @@ namespace ClipExtension
       using (var dataUnitEditForm = new DataUnitEditForm())
       {
         dataUnitEditForm.SetUp(dataUnit, this.ControllerFactory, this.Tags);
-        var dialogResult = dataUnitEditForm.ShowDialog();
 
-        if (dialogResult == DialogResult.OK)
+        if (dataUnitEditForm.ShowDialog() == DialogResult.OK)
         {
           // The lists are refreshed only when the dialog returns OK. Cancelling leaves the
           // displayed matches as they were.
