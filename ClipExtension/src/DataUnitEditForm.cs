@@ -77,12 +77,12 @@ namespace ClipExtension
 
         private void CreateTabPages()
         {
-            foreach (var v in this.Target.Items)
+            foreach (var item in this.Target.Items)
             {
                 // There is one tab per item, in the order of Items, titled with the item's full
                 // runtime type name.
-                var tabPage = new TabPage { Text = v.GetType().ToString() };
-                var controller = this.ControllerFactory.Create(v);
+                var tabPage = new TabPage { Text = item.GetType().ToString() };
+                var controller = this.ControllerFactory.Create(item);
                 controller.Control.Dock = DockStyle.Fill;
                 this.controllerCollection.Add(controller);
 
@@ -115,25 +115,25 @@ namespace ClipExtension
 
         private void toolStripButtonAdd_Click(object sender, EventArgs e)
         {
-            using (var f = new SelectForm
+            using (var form = new SelectForm
             {
                 Text = "タグ選択",
                 SelectionMode = SelectionMode.MultiExtended,
             })
             {
                 // The choices offered are the known tag list handed to SetUp.
-                f.SetSource(this.Tags);
+                form.SetSource(this.Tags);
 
-                if (f.ShowDialog() == DialogResult.OK)
+                if (form.ShowDialog() == DialogResult.OK)
                 {
-                    foreach (string v in f.SelectedItems)
+                    foreach (string tag in form.SelectedItems)
                     {
                         this.TagsListBox.BeginUpdate();
                         // A tag that is already listed is skipped, so picking an existing tag adds
                         // no duplicate.
-                        if (!this.TagsListBox.Items.Contains(v))
+                        if (!this.TagsListBox.Items.Contains(tag))
                         {
-                            this.TagsListBox.Items.Add(v);
+                            this.TagsListBox.Items.Add(tag);
                         }
 
                         this.TagsListBox.EndUpdate();

@@ -353,11 +353,11 @@ namespace ClipExtension
         return;
       }
 
-      foreach (var d in selectedItems)
+      foreach (var dataUnit in selectedItems)
       {
         foreach (var tag in selectedTags)
         {
-          action(d, tag);
+          action(dataUnit, tag);
         }
       }
 
