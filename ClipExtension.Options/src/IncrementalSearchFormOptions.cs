@@ -16,8 +16,8 @@ namespace ClipExtension.Options
 		/// <summary>
 		/// Combined flag value used when the stored key is empty or holds only modifiers.
 		/// </summary>
-		const Keys DefaultShowCommandSearchFormKey = Keys.LButton | Keys.MButton | Keys.Back | Keys.Shift | Keys.Control;
-		const Keys DefaultCopyKey = Keys.LButton | Keys.MButton | Keys.Back | Keys.Control;
+		const Keys DefaultShowCommandSearchFormKey = Keys.Return | Keys.Shift | Keys.Control;
+		const Keys DefaultCopyKey = Keys.Return | Keys.Control;
 		const Keys DefaultCopyAndPasteKey = Keys.Return;
 
 		public IncrementalSearchFormOptions()
