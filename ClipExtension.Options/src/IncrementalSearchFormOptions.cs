@@ -26,7 +26,7 @@ namespace ClipExtension.Options
 			ForeColor = Color.Black;
 			Font = new Font("MS UI Gothic", 9.0f);
 			MaxShowItemCount = 50;
-			WindowStates = new WindowStates { StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen, Size = new System.Drawing.Size(800, 600) };
+			WindowStates = new WindowStates { StartPosition = FormStartPosition.CenterScreen, Size = new Size(800, 600) };
 		}
 
 		public bool FirstMatching { get; set; }
