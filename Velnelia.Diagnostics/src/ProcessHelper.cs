@@ -183,13 +183,13 @@ namespace Velnelia.Diagnostics
 			IntPtr hWnd = GetForegroundWindow();
 
 			//フォアグラウンドウィンドウを作成したプロセスのプロセス識別子を取得
-			int threadID;
+			int processId;
 			// The out parameter receives the process ID, which is the value needed here. The
 			// thread ID that is returned is ignored.
-			GetWindowThreadProcessId(hWnd, out threadID);
+			GetWindowThreadProcessId(hWnd, out processId);
 
 			//プロセス識別子よりプロセスを取得
-			return Process.GetProcessById(threadID);
+			return Process.GetProcessById(processId);
 		}
 
 		/// <summary>
