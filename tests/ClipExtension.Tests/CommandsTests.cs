@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace ClipExtension.Tests
 {
     /// <summary>
-    /// Issue 7, job 4: the general commands from the tray item and from a hotkey set in Options.
+    /// The general commands from the tray item and from a hotkey set in Options.
     /// </summary>
     public class CommandsTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace ClipExtension.Tests
 {
     /// <summary>
-    /// Issue 7, job 3: the incremental search window as the tray item and the hotkey open it.
+    /// The incremental search window as the tray item and the hotkey open it.
     /// </summary>
     public class IncrementalSearchTests
     {

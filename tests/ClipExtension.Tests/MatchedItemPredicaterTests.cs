@@ -7,7 +7,7 @@ using Xunit;
 namespace ClipExtension.Tests
 {
     /// <summary>
-    /// The matching rules behind the search window's filter and tag box (part 003).
+    /// The matching rules behind the search window's filter and tag box.
     /// </summary>
     public class MatchedItemPredicaterTests
     {
